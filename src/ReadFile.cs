@@ -22,9 +22,8 @@ namespace ReadVrSceneTools
                 // 检查文件是否存在
                 if (!File.Exists(configPath))
                 {
-                   // The method does not return here. ReadAllLines then throws, and the catch
-                   // yields an empty array.
                    Console.WriteLine("文件不存在: " + configPath);
+                   return fileList.ToArray();
                 }
 
                 // 读取所有行

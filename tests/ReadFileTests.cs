@@ -29,7 +29,10 @@ namespace ReadVrSceneTools.Tests
         [Fact]
         public void GetFileReturnsEmptyForMissingFile()
         {
+            StringWriter output = new StringWriter();
+            System.Console.SetOut(output);
             Assert.Empty(new ReadFile().GetFile(Path.Combine(Path.GetTempPath(), "missing.vrscene")));
+            Assert.DoesNotContain("读取文件时出错", output.ToString());
         }
     }
 }
